@@ -62,7 +62,7 @@ namespace ObveTia
             return !x64 && Environment.Is64BitOperatingSystem && Exists(path,isFolder,true);
         }
 
-        public static String Expand(String path, Boolean x64)
+        public static String Expand(String path, Boolean x64 = false)
         {
             Int32 leftBracketIndex = path.IndexOf('[');
             Int32 rightBracketIndex = path.IndexOf(']');

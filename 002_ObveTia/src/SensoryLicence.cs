@@ -154,7 +154,7 @@ namespace SyreVan.LicenceManagerOOPa.Interop
         void LogMessage(ref int logtype, ref string module, ref string Msg);
         void SetFormFont(ref object obsolete);
         bool CheckUnlockCode(ref string ComputerCode, ref string sUserKey, ref string sUnlockCode);
-        Licence UnlockLicence(ref string ComputerCode, ref string sUserKey, ref string sUnlockCode);
+        InProceobteZa UnlockLicence(ref string ComputerCode, ref string sUserKey, ref string sUnlockCode);
         bool UpdateLicenceFileFormat();
         object InitializeInstalledProducts();
         void RefreshAllStates();
