@@ -1,6 +1,5 @@
 using SyreVan.FluentUI.ViewModels;
 using System.Windows.Input;
-using SyreVan.WPF.ViewModels;
 using SyreVan.Licences;
 using System.Windows;
 using System.Threading;

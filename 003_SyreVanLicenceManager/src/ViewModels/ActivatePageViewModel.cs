@@ -1,4 +1,3 @@
-using SyreVan.Diagnostics;
 using SyreVan.Services;
 using SyreVan.Threading;
 using System;

@@ -1,5 +1,4 @@
 using SyreVan.ComponentModel;
-using SyreVan.Diagnostics;
 using SyreVan.FluentUI.ViewModels;
 using SyreVan.Licences;
 using System;

@@ -1,5 +1,4 @@
 using SyreVan.ComponentModel;
-using SyreVan.Diagnostics;
 using SyreVan.Licences;
 using SyreVan.Licences.Sources;
 using SyreVan.LicenceManager.Properties;
