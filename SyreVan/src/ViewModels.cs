@@ -89,37 +89,30 @@ namespace SyreVan.ComponentModel
 
         public T CurrentPage => _history.LastOrDefault();
 
-        public PageTransitionType Transition { get; private set; }
-
         public void GoToPage(T page) => GoToPage(page, PageTransitionType.Immediate, true);
 
+        /// <param name="transition">How the view shows the change; the views here show every change immediately.</param>
         /// <param name="addToHistory">False when the page replaces the current one in the history.</param>
         public void GoToPage(T page, PageTransitionType transition, bool addToHistory)
         {
             if (!addToHistory && _history.Count > 0)
                 _history.RemoveAt(_history.Count - 1);
             _history.Add(page);
-            Show(transition);
+            NotifyOfPropertyChange(nameof(CurrentPage));
         }
 
-        /// <param name="animate">Whether the view animates the change; else it is immediate.</param>
+        /// <param name="animate">Whether the view animates the change; the views here do not.</param>
         public void GoBack(bool animate)
         {
             if (_history.Count > 1)
                 _history.RemoveAt(_history.Count - 1);
-            Show(PageTransitionType.Immediate);
+            NotifyOfPropertyChange(nameof(CurrentPage));
         }
 
         public void GoToRoot(bool animate)
         {
             if (_history.Count > 1)
                 _history.RemoveRange(1, _history.Count - 1);
-            Show(PageTransitionType.Immediate);
-        }
-
-        void Show(PageTransitionType transition)
-        {
-            Transition = transition;
             NotifyOfPropertyChange(nameof(CurrentPage));
         }
     }

@@ -64,14 +64,13 @@ namespace SyreVan.FluentUI.ViewModels
         public bool IsSubmitting { get; private set; }
         public string Status { get; private set; }
         public FormSubmissionResponseSeverity Severity { get; private set; }
-        public FormSubmitProgressStyle ProgressStyle { get; private set; }
 
         /// <summary>
         /// Starts the submission and returns; a failure that escapes it is shown as the form's status.
+        /// The views here show progress inline, under the form.
         /// </summary>
         public async void SubmitAsync(FormSubmitProgressStyle progressStyle, Func<Task> submit)
         {
-            ProgressStyle = progressStyle;
             try
             {
                 await submit();
