@@ -18,7 +18,7 @@ namespace ObveTia
             // Both folders are resolved once for the lifetime of the process. A registry change
             // made later is not seen.
             _sensoryFolderX86 = GetSensoryFolder(RegistryView.Registry32, false);
-            _sensoryFolderX64 = GetSensoryFolder(RegistryView.Default, true);
+            _sensoryFolderX64 = GetSensoryFolder(RegistryView.Registry64, true);
         }
 
         private static string GetSensoryFolder(RegistryView registryView, bool x64)
