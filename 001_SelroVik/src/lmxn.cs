@@ -5,42 +5,42 @@ namespace SelroVik
 {
 	public class LMX_HOSTID
 	{
-        private LMX_HOSTID_TYPE ki;
+        private LMX_HOSTID_TYPE _eHostidType;
         public LMX_HOSTID_TYPE eHostidType
         {
             get
             {
-                return this.ki;
+                return this._eHostidType;
             }
             set
             {
-                this.ki = value;
+                this._eHostidType = value;
             }
         }
 
-        private string kj;
+        private string _strDescription;
         public string strDescription
         {
             get
             {
-                return this.kj;
+                return this._strDescription;
             }
             set
             {
-                this.kj = value;
+                this._strDescription = value;
             }
         }
 
-        private string kk;
+        private string _strValue;
         public string strValue
         {
             get
             {
-                return this.kk;
+                return this._strValue;
             }
             set
             {
-                this.kk = value;
+                this._strValue = value;
             }
         }
     }
@@ -55,12 +55,12 @@ internal class LMX_HELPER
     /// less gives an empty array, and nothing is read from LmxHostid. The caller must make sure the
     /// buffer holds at least nHostids records.
     /// </summary>
-    unsafe public static SelroVik.LMX_HOSTID[] ConvertHostids(_LMX_HOSTID* LmxHostid, int nHostids)
+    unsafe public static LMX_HOSTID[] ConvertHostids(_LMX_HOSTID* LmxHostid, int nHostids)
     {
-		SelroVik.LMX_HOSTID[] array;
+		LMX_HOSTID[] array;
 		int num;
 		byte* ptr;
-		array = new SelroVik.LMX_HOSTID[nHostids];
+		array = new LMX_HOSTID[nHostids];
 		num = 0;
 		if (0 < nHostids)
 		{
@@ -70,7 +70,7 @@ internal class LMX_HELPER
 			ptr = (byte*)LmxHostid + 261;
 			do
 			{
-				array[num] = new SelroVik.LMX_HOSTID();
+				array[num] = new LMX_HOSTID();
 				array[num].eHostidType = (LMX_HOSTID_TYPE)(*(int*)(ptr - 261));
 				array[num].strDescription = new string((sbyte*)(ptr - 257));
 				array[num].strValue = new string((sbyte*)ptr);
@@ -92,562 +92,562 @@ namespace SelroVik
 {
 	public class LMX_FEATURE_INFO
 	{
-        private string kl;
+        private string _strFeatureName;
         public string strFeatureName
         {
             get
             {
-                return this.kl;
+                return this._strFeatureName;
             }
             set
             {
-                this.kl = value;
+                this._strFeatureName = value;
             }
         }
 
-        private string km;
+        private string _strVendorName;
         public string strVendorName
         {
             get
             {
-                return this.km;
+                return this._strVendorName;
             }
             set
             {
-                this.km = value;
+                this._strVendorName = value;
             }
         }
 
-        private string kn;
+        private string _strStartDate;
         public string strStartDate
         {
             get
             {
-                return this.kn;
+                return this._strStartDate;
             }
             set
             {
-                this.kn = value;
+                this._strStartDate = value;
             }
         }
 
-        private string ko;
+        private string _strEndDate;
         public string strEndDate
         {
             get
             {
-                return this.ko;
+                return this._strEndDate;
             }
             set
             {
-                this.ko = value;
+                this._strEndDate = value;
             }
         }
 
-        private string kp;
+        private string _strActualExpireTime;
         public string strActualExpireTime
         {
             get
             {
-                return this.kp;
+                return this._strActualExpireTime;
             }
             set
             {
-                this.kp = value;
+                this._strActualExpireTime = value;
             }
         }
 
-        private string kq;
+        private string _strMaintenanceStartDate;
         public string strMaintenanceStartDate
         {
             get
             {
-                return this.kq;
+                return this._strMaintenanceStartDate;
             }
             set
             {
-                this.kq = value;
+                this._strMaintenanceStartDate = value;
             }
         }
 
-        private string kr;
+        private string _strMaintenanceEndDate;
         public string strMaintenanceEndDate
         {
             get
             {
-                return this.kr;
+                return this._strMaintenanceEndDate;
             }
             set
             {
-                this.kr = value;
+                this._strMaintenanceEndDate = value;
             }
         }
 
-        private string ks;
+        private string _strIssuedDate;
         public string strIssuedDate
         {
             get
             {
-                return this.ks;
+                return this._strIssuedDate;
             }
             set
             {
-                this.ks = value;
+                this._strIssuedDate = value;
             }
         }
 
-        private string kt;
+        private string _strPlatforms;
         public string strPlatforms
         {
             get
             {
-                return this.kt;
+                return this._strPlatforms;
             }
             set
             {
-                this.kt = value;
+                this._strPlatforms = value;
             }
         }
 
-        private string ku;
+        private string _strComment;
         public string strComment
         {
             get
             {
-                return this.ku;
+                return this._strComment;
             }
             set
             {
-                this.ku = value;
+                this._strComment = value;
             }
         }
 
-        private string kv;
+        private string _strData;
         public string strData
         {
             get
             {
-                return this.kv;
+                return this._strData;
             }
             set
             {
-                this.kv = value;
+                this._strData = value;
             }
         }
 
-        private string kw;
+        private string _strLicensee;
         public string strLicensee
         {
             get
             {
-                return this.kw;
+                return this._strLicensee;
             }
             set
             {
-                this.kw = value;
+                this._strLicensee = value;
             }
         }
 
-        private string kx;
+        private string _strKeyComment;
         public string strKeyComment
         {
             get
             {
-                return this.kx;
+                return this._strKeyComment;
             }
             set
             {
-                this.kx = value;
+                this._strKeyComment = value;
             }
         }
 
-        private string ky;
+        private string _strKey;
         public string strKey
         {
             get
             {
-                return this.ky;
+                return this._strKey;
             }
             set
             {
-                this.ky = value;
+                this._strKey = value;
             }
         }
 
-        private string kz;
+        private string _strOptions;
         public string strOptions
         {
             get
             {
-                return this.kz;
+                return this._strOptions;
             }
             set
             {
-                this.kz = value;
+                this._strOptions = value;
             }
         }
 
-        private string la;
+        private string _strSN;
         public string strSN
         {
             get
             {
-                return this.la;
+                return this._strSN;
             }
             set
             {
-                this.la = value;
+                this._strSN = value;
             }
         }
 
-        private int lb;
+        private int _nAvailableLicCount;
         public int nAvailableLicCount
         {
             get
             {
-                return this.lb;
+                return this._nAvailableLicCount;
             }
             set
             {
-                this.lb = value;
+                this._nAvailableLicCount = value;
             }
         }
 
-        private int lc;
+        private int _nUsedLicCount;
         public int nUsedLicCount
         {
             get
             {
-                return this.lc;
+                return this._nUsedLicCount;
             }
             set
             {
-                this.lc = value;
+                this._nUsedLicCount = value;
             }
         }
 
-        private int ld;
+        private int _nMajorVer;
         public int nMajorVer
         {
             get
             {
-                return this.ld;
+                return this._nMajorVer;
             }
             set
             {
-                this.ld = value;
+                this._nMajorVer = value;
             }
         }
 
-        private int le;
+        private int _nMinorVer;
         public int nMinorVer
         {
             get
             {
-                return this.le;
+                return this._nMinorVer;
             }
             set
             {
-                this.le = value;
+                this._nMinorVer = value;
             }
         }
 
-        private int lf;
+        private int _nSoftLimit;
         public int nSoftLimit
         {
             get
             {
-                return this.lf;
+                return this._nSoftLimit;
             }
             set
             {
-                this.lf = value;
+                this._nSoftLimit = value;
             }
         }
 
-        private int lg;
+        private int _nShareCode;
         public int nShareCode
         {
             get
             {
-                return this.lg;
+                return this._nShareCode;
             }
             set
             {
-                this.lg = value;
+                this._nShareCode = value;
             }
         }
 
-        private LMX_LICENSE_TYPE lh;
+        private LMX_LICENSE_TYPE _eLicenseType;
         public LMX_LICENSE_TYPE eLicenseType
         {
             get
             {
-                return this.lh;
+                return this._eLicenseType;
             }
             set
             {
-                this.lh = value;
+                this._eLicenseType = value;
             }
         }
 
-        private int li;
+        private int _nKeyType;
         public int nKeyType
         {
             get
             {
-                return this.li;
+                return this._nKeyType;
             }
             set
             {
-                this.li = value;
+                this._nKeyType = value;
             }
         }
 
-        private string lj;
+        private string _strPath;
         public string strPath
         {
             get
             {
-                return this.lj;
+                return this._strPath;
             }
             set
             {
-                this.lj = value;
+                this._strPath = value;
             }
         }
 
-        private int lk;
+        private int _nClientLicenseHostids;
         public int nClientLicenseHostids
         {
             get
             {
-                return this.lk;
+                return this._nClientLicenseHostids;
             }
             set
             {
-                this.lk = value;
+                this._nClientLicenseHostids = value;
             }
         }
 
-        private int ll;
+        private int _nServerLicenseHostids;
         public int nServerLicenseHostids
         {
             get
             {
-                return this.ll;
+                return this._nServerLicenseHostids;
             }
             set
             {
-                this.ll = value;
+                this._nServerLicenseHostids = value;
             }
         }
 
-        private LMX_HOSTID[] lm;
+        private LMX_HOSTID[] _clientLicenseHostid;
         public LMX_HOSTID[] ClientLicenseHostid
         {
             get
             {
-                return this.lm;
+                return this._clientLicenseHostid;
             }
             set
             {
-                this.lm = value;
+                this._clientLicenseHostid = value;
             }
         }
 
-        private LMX_HOSTID[] ln;
+        private LMX_HOSTID[] _serverLicenseHostid;
         public LMX_HOSTID[] ServerLicenseHostid
         {
             get
             {
-                return this.ln;
+                return this._serverLicenseHostid;
             }
             set
             {
-                this.ln = value;
+                this._serverLicenseHostid = value;
             }
         }
 
-        private int lo;
+        private int _nHoldSeconds;
         public int nHoldSeconds
         {
             get
             {
-                return this.lo;
+                return this._nHoldSeconds;
             }
             set
             {
-                this.lo = value;
+                this._nHoldSeconds = value;
             }
         }
 
-        private int lp;
+        private int _nMinCheckoutSeconds;
         public int nMinCheckoutSeconds
         {
             get
             {
-                return this.lp;
+                return this._nMinCheckoutSeconds;
             }
             set
             {
-                this.lp = value;
+                this._nMinCheckoutSeconds = value;
             }
         }
 
-        private int lq;
+        private int _nBorrowHours;
         public int nBorrowHours
         {
             get
             {
-                return this.lq;
+                return this._nBorrowHours;
             }
             set
             {
-                this.lq = value;
+                this._nBorrowHours = value;
             }
         }
 
-        private int lr;
+        private int _nGraceHours;
         public int nGraceHours
         {
             get
             {
-                return this.lr;
+                return this._nGraceHours;
             }
             set
             {
-                this.lr = value;
+                this._nGraceHours = value;
             }
         }
 
-        private int ls;
+        private int _nActualBorrowHours;
         public int nActualBorrowHours
         {
             get
             {
-                return this.ls;
+                return this._nActualBorrowHours;
             }
             set
             {
-                this.ls = value;
+                this._nActualBorrowHours = value;
             }
         }
 
-        private string lt;
+        private string _strUniqueID;
         public string strUniqueID
         {
             get
             {
-                return this.lt;
+                return this._strUniqueID;
             }
             set
             {
-                this.lt = value;
+                this._strUniqueID = value;
             }
         }
 
-        private int lu;
+        private int _nSystemClockCheck;
         public int nSystemClockCheck
         {
             get
             {
-                return this.lu;
+                return this._nSystemClockCheck;
             }
             set
             {
-                this.lu = value;
+                this._nSystemClockCheck = value;
             }
         }
 
-        private int lv;
+        private int _nHostidLicenseMatchRate;
         public int nHostidLicenseMatchRate
         {
             get
             {
-                return this.lv;
+                return this._nHostidLicenseMatchRate;
             }
             set
             {
-                this.lv = value;
+                this._nHostidLicenseMatchRate = value;
             }
         }
 
-        private int lw;
+        private int _nHostidActualMatchRate;
         public int nHostidActualMatchRate
         {
             get
             {
-                return this.lw;
+                return this._nHostidActualMatchRate;
             }
             set
             {
-                this.lw = value;
+                this._nHostidActualMatchRate = value;
             }
         }
 
-        private int lx;
+        private int _nUserBasedCount;
         public int nUserBasedCount
         {
             get
             {
-                return this.lx;
+                return this._nUserBasedCount;
             }
             set
             {
-                this.lx = value;
+                this._nUserBasedCount = value;
             }
         }
 
-        private int ly;
+        private int _nHostBasedCount;
         public int nHostBasedCount
         {
             get
             {
-                return this.ly;
+                return this._nHostBasedCount;
             }
             set
             {
-                this.ly = value;
+                this._nHostBasedCount = value;
             }
         }
 
-        private int[] lz;
+        private int[] _sTimeZones;
         public int[] sTimeZones
         {
             get
             {
-                return this.lz;
+                return this._sTimeZones;
             }
             set
             {
-                this.lz = value;
+                this._sTimeZones = value;
             }
         }
 
-        private int ma;
+        private int _nTimeZonesCount;
         public int nTimeZonesCount
         {
             get
             {
-                return this.ma;
+                return this._nTimeZonesCount;
             }
             set
             {
-                this.ma = value;
+                this._nTimeZonesCount = value;
             }
         }
 
-        private int mb;
+        private int _nTrialUses;
         public int nTrialUses
         {
             get
             {
-                return this.mb;
+                return this._nTrialUses;
             }
             set
             {
-                this.mb = value;
+                this._nTrialUses = value;
             }
         }
 
@@ -662,60 +662,60 @@ namespace SelroVik
         {
             // Strings are read as null-terminated ANSI text from fixed-width fields. Each field
             // must hold a terminator, or the read runs on into the next field.
-            this.kl = new string((sbyte*)pFI);
-            this.km = new string((sbyte*)pFI + 65);
-            this.kn = new string((sbyte*)pFI + 130);
-            this.ko = new string((sbyte*)pFI + 387);
-            this.kp = new string((sbyte*)pFI + 644);
-            this.kq = new string((sbyte*)pFI + 901);
-            this.kr = new string((sbyte*)pFI + 1158);
-            this.ks = new string((sbyte*)pFI + 1415);
-            this.kt = new string((sbyte*)pFI + 1672);
-            this.lb = (int)*(int*)((byte*)pFI + 59280);
-            this.lc = (int)*(int*)((byte*)pFI + 59288);
-            this.ld = (int)*(int*)((byte*)pFI + 59292);
-            this.le = (int)*(int*)((byte*)pFI + 59296);
-            this.lf = (int)*(int*)((byte*)pFI + 59300);
-            this.lg = (int)*(int*)((byte*)pFI + 59304);
-            this.lh = *(LMX_LICENSE_TYPE*)((byte*)pFI + 59308);
-            this.li = (int)*(int*)((byte*)pFI + 59312);
-            this.lj = new string((sbyte*)pFI + 59316);
+            this._strFeatureName = new string((sbyte*)pFI);
+            this._strVendorName = new string((sbyte*)pFI + 65);
+            this._strStartDate = new string((sbyte*)pFI + 130);
+            this._strEndDate = new string((sbyte*)pFI + 387);
+            this._strActualExpireTime = new string((sbyte*)pFI + 644);
+            this._strMaintenanceStartDate = new string((sbyte*)pFI + 901);
+            this._strMaintenanceEndDate = new string((sbyte*)pFI + 1158);
+            this._strIssuedDate = new string((sbyte*)pFI + 1415);
+            this._strPlatforms = new string((sbyte*)pFI + 1672);
+            this._nAvailableLicCount = *(int*)((byte*)pFI + 59280);
+            this._nUsedLicCount = *(int*)((byte*)pFI + 59288);
+            this._nMajorVer = *(int*)((byte*)pFI + 59292);
+            this._nMinorVer = *(int*)((byte*)pFI + 59296);
+            this._nSoftLimit = *(int*)((byte*)pFI + 59300);
+            this._nShareCode = *(int*)((byte*)pFI + 59304);
+            this._eLicenseType = *(LMX_LICENSE_TYPE*)((byte*)pFI + 59308);
+            this._nKeyType = *(int*)((byte*)pFI + 59312);
+            this._strPath = new string((sbyte*)pFI + 59316);
             // The same count is read again below as the length for ConvertHostids, so
             // nClientLicenseHostids always equals ClientLicenseHostid.Length. The server pair at
             // 59584 works the same way.
-            this.lk = (int)*(int*)((byte*)pFI + 59580);
-            this.ll = (int)*(int*)((byte*)pFI + 59584);
+            this._nClientLicenseHostids = *(int*)((byte*)pFI + 59580);
+            this._nServerLicenseHostids = *(int*)((byte*)pFI + 59584);
             // The two host-id arrays sit 12544 bytes apart (72132 - 59588), which is 16 records of
             // 784 bytes. A count above 16 would read past the client array into whatever follows
             // it.
-            this.lm = LMX_HELPER.ConvertHostids((_LMX_HOSTID*)((byte*)pFI + 59588), *(int*)((byte*)pFI + 59580));
-            this.ln = LMX_HELPER.ConvertHostids((_LMX_HOSTID*)((byte*)pFI + 72132), *(int*)((byte*)pFI + 59584));
-            this.lo = (int)*(int*)((byte*)pFI + 84676);
-            this.lp = (int)*(int*)((byte*)pFI + 84680);
-            this.lq = (int)*(int*)((byte*)pFI + 84684);
-            this.lr = (int)*(int*)((byte*)pFI + 84688);
-            this.ls = (int)*(int*)((byte*)pFI + 84692);
-            this.lt = new string((sbyte*)pFI + 84696);
-            this.kz = new string((sbyte*)pFI + 34701);
-            this.la = new string((sbyte*)pFI + 42894);
-            this.ku = new string((sbyte*)pFI + 1929);
-            this.kv = new string((sbyte*)pFI + 10122);
-            this.kw = new string((sbyte*)pFI + 18315);
-            this.kx = new string((sbyte*)pFI + 26508);
-            this.ky = new string((sbyte*)pFI + 51087);
-            this.lu = (int)*(int*)((byte*)pFI + 84956);
-            this.lv = (int)*(int*)((byte*)pFI + 84960);
-            this.lw = (int)*(int*)((byte*)pFI + 84964);
-            this.lx = (int)*(int*)((byte*)pFI + 84968);
-            this.ly = (int)*(int*)((byte*)pFI + 84972);
+            this._clientLicenseHostid = LMX_HELPER.ConvertHostids((_LMX_HOSTID*)((byte*)pFI + 59588), *(int*)((byte*)pFI + 59580));
+            this._serverLicenseHostid = LMX_HELPER.ConvertHostids((_LMX_HOSTID*)((byte*)pFI + 72132), *(int*)((byte*)pFI + 59584));
+            this._nHoldSeconds = *(int*)((byte*)pFI + 84676);
+            this._nMinCheckoutSeconds = *(int*)((byte*)pFI + 84680);
+            this._nBorrowHours = *(int*)((byte*)pFI + 84684);
+            this._nGraceHours = *(int*)((byte*)pFI + 84688);
+            this._nActualBorrowHours = *(int*)((byte*)pFI + 84692);
+            this._strUniqueID = new string((sbyte*)pFI + 84696);
+            this._strOptions = new string((sbyte*)pFI + 34701);
+            this._strSN = new string((sbyte*)pFI + 42894);
+            this._strComment = new string((sbyte*)pFI + 1929);
+            this._strData = new string((sbyte*)pFI + 10122);
+            this._strLicensee = new string((sbyte*)pFI + 18315);
+            this._strKeyComment = new string((sbyte*)pFI + 26508);
+            this._strKey = new string((sbyte*)pFI + 51087);
+            this._nSystemClockCheck = *(int*)((byte*)pFI + 84956);
+            this._nHostidLicenseMatchRate = *(int*)((byte*)pFI + 84960);
+            this._nHostidActualMatchRate = *(int*)((byte*)pFI + 84964);
+            this._nUserBasedCount = *(int*)((byte*)pFI + 84968);
+            this._nHostBasedCount = *(int*)((byte*)pFI + 84972);
             // The time-zone count at 86000 sets both the array length and the loop bound. A
             // negative count makes the array allocation throw.
-            int[] sIntArray = new int[(int)*(int*)((byte*)pFI + 86000)];
-            this.lz = sIntArray;
+            int[] sIntArray = new int[*(int*)((byte*)pFI + 86000)];
+            this._sTimeZones = sIntArray;
             int i = 0;
             // With a count of zero the loop body never runs, so sTimeZones becomes an empty array,
             // not null.
-            if (i < (int)*(int*)((byte*)pFI + 86000))
+            if (i < *(int*)((byte*)pFI + 86000))
             {
                 // The time-zone values are consecutive ints starting at 84976. That leaves room
                 // for (86000 - 84976) / 4 = 256 entries before the count field.
@@ -723,15 +723,15 @@ namespace SelroVik
 
                 do
                 {
-                    sIntArray[i] = (int)*pTimeZone;
+                    sIntArray[i] = *pTimeZone;
 
                     i += 1;
                     pTimeZone += 1;
                 } while (i < *(int*)((byte*)pFI + 86000));
             }
-            this.ma = (int)*(int*)((byte*)pFI + 86000);
-            this.mb = (int)*(int*)((byte*)pFI + 86004);
-            this.nBlacklisted = (int)*(int*)((byte*)pFI + 86008);
+            this._nTimeZonesCount = *(int*)((byte*)pFI + 86000);
+            this._nTrialUses = *(int*)((byte*)pFI + 86004);
+            this.nBlacklisted = *(int*)((byte*)pFI + 86008);
         }
 
         /// <summary>
@@ -750,42 +750,42 @@ namespace SelroVik
 {
 	public class LMX_CLIENT_QUEUE
 	{
-        private string mc;
+        private string _strFeatureName;
         public string strFeatureName
         {
             get
             {
-                return this.mc;
+                return this._strFeatureName;
             }
             set
             {
-                this.mc = value;
+                this._strFeatureName = value;
             }
         }
 
-        private int md;
+        private int _nQueueCount;
         public int nQueueCount
         {
             get
             {
-                return this.md;
+                return this._nQueueCount;
             }
             set
             {
-                this.md = value;
+                this._nQueueCount = value;
             }
         }
 
-        private string me;
+        private string _strQueueTime;
         public string strQueueTime
         {
             get
             {
-                return this.me;
+                return this._strQueueTime;
             }
             set
             {
-                this.me = value;
+                this._strQueueTime = value;
             }
         }
 
@@ -795,9 +795,9 @@ namespace SelroVik
         /// </summary>
         unsafe public LMX_CLIENT_QUEUE(_LMX_CLIENT_QUEUE* pQueue)
         {
-            this.mc = new string((sbyte*)pQueue);
-            this.md = (int)*(int*)((byte*)pQueue + 68);
-            this.me = new string((sbyte*)pQueue + 72);
+            this._strFeatureName = new string((sbyte*)pQueue);
+            this._nQueueCount = *(int*)((byte*)pQueue + 68);
+            this._strQueueTime = new string((sbyte*)pQueue + 72);
         }
 
         public LMX_CLIENT_QUEUE()
@@ -810,68 +810,68 @@ namespace SelroVik
 {
 	public class LMX_CLIENT_LEASE
 	{
-        private string mf;
+        private string _strFeatureName;
         public string strFeatureName
         {
             get
             {
-                return this.mf;
+                return this._strFeatureName;
             }
             set
             {
-                this.mf = value;
+                this._strFeatureName = value;
             }
         }
 
-        private string mg;
+        private string _strUniqueID;
         public string strUniqueID
         {
             get
             {
-                return this.mg;
+                return this._strUniqueID;
             }
             set
             {
-                this.mg = value;
+                this._strUniqueID = value;
             }
         }
 
-        private int mh;
+        private int _nLeaseCount;
         public int nLeaseCount
         {
             get
             {
-                return this.mh;
+                return this._nLeaseCount;
             }
             set
             {
-                this.mh = value;
+                this._nLeaseCount = value;
             }
         }
 
-        private string mi;
+        private string _strCheckoutTime;
         public string strCheckoutTime
         {
             get
             {
-                return this.mi;
+                return this._strCheckoutTime;
             }
             set
             {
-                this.mi = value;
+                this._strCheckoutTime = value;
             }
         }
 
-        private string mj;
+        private string _strBorrowExpireTime;
         public string strBorrowExpireTime
         {
             get
             {
-                return this.mj;
+                return this._strBorrowExpireTime;
             }
             set
             {
-                this.mj = value;
+                this._strBorrowExpireTime = value;
             }
         }
 
@@ -881,11 +881,11 @@ namespace SelroVik
         /// </summary>
         unsafe public LMX_CLIENT_LEASE(_LMX_CLIENT_LEASE* pLease)
         {
-            this.mf = new string((sbyte*)pLease);
-            this.mg = new string((sbyte*)pLease + 65);
-            this.mh = (int)*(int*)((byte*)pLease + 324);
-            this.mi = new string((sbyte*)pLease + 328);
-            this.mj = new string((sbyte*)pLease + 585);
+            this._strFeatureName = new string((sbyte*)pLease);
+            this._strUniqueID = new string((sbyte*)pLease + 65);
+            this._nLeaseCount = *(int*)((byte*)pLease + 324);
+            this._strCheckoutTime = new string((sbyte*)pLease + 328);
+            this._strBorrowExpireTime = new string((sbyte*)pLease + 585);
         }
 
         public LMX_CLIENT_LEASE()
@@ -900,81 +900,81 @@ namespace SelroVik
 {
 	public class LMX_CLIENT_USER
 	{
-        private string mk;
+        private string _strIP;
         public string strIP
         {
             get
             {
-                return this.mk;
+                return this._strIP;
             }
             set
             {
-                this.mk = value;
+                this._strIP = value;
             }
         }
 
-        private string ml;
+        private string _strUsername;
         public string strUsername
         {
             get
             {
-                return this.ml;
+                return this._strUsername;
             }
             set
             {
-                this.ml = value;
+                this._strUsername = value;
             }
         }
 
-        private string mm;
+        private string _strHostname;
         public string strHostname
         {
             get
             {
-                return this.mm;
+                return this._strHostname;
             }
             set
             {
-                this.mm = value;
+                this._strHostname = value;
             }
         }
 
-        private string mn;
+        private string _strLoginTime;
         public string strLoginTime
         {
             get
             {
-                return this.mn;
+                return this._strLoginTime;
             }
             set
             {
-                this.mn = value;
+                this._strLoginTime = value;
             }
         }
 
-        private List<LMX_CLIENT_LEASE> mo;
+        private List<LMX_CLIENT_LEASE> _leaseList;
         public List<LMX_CLIENT_LEASE> LeaseList
         {
             get
             {
-                return this.mo;
+                return this._leaseList;
             }
             set
             {
-                this.mo = value;
+                this._leaseList = value;
             }
         }
 
-        private List<LMX_CLIENT_QUEUE> mp;
+        private List<LMX_CLIENT_QUEUE> _queueList;
         public List<LMX_CLIENT_QUEUE> QueueList
         {
             get
             {
-                return this.mp;
+                return this._queueList;
             }
             set
             {
-                this.mp = value;
+                this._queueList = value;
             }
         }
 
@@ -984,42 +984,40 @@ namespace SelroVik
         /// </summary>
         unsafe public LMX_CLIENT_USER(_LMX_CLIENT_USER* pUser)
         {
-			this.mk = new string((sbyte*)pUser);
-            this.ml = new string((sbyte*)pUser + 257);
-            this.mm = new string((sbyte*)pUser + 514);
-            this.mn = new string((sbyte*)pUser + 771);
-            this.mo = new List<LMX_CLIENT_LEASE>();
-            this.mp = new List<LMX_CLIENT_QUEUE>();
-			_LMX_CLIENT_QUEUE* ptr;
+			this._strIP = new string((sbyte*)pUser);
+            this._strUsername = new string((sbyte*)pUser + 257);
+            this._strHostname = new string((sbyte*)pUser + 514);
+            this._strLoginTime = new string((sbyte*)pUser + 771);
+            this._leaseList = new List<LMX_CLIENT_LEASE>();
+            this._queueList = new List<LMX_CLIENT_QUEUE>();
+			_LMX_CLIENT_QUEUE* pQueue;
 			// The next-pointers are read as 32-bit ints and cast to pointers. This only matches
 			// the native links in a 32-bit process.
-			_LMX_CLIENT_LEASE* ptr2 = (_LMX_CLIENT_LEASE*)(*(int*)((byte*)pUser + 1028));
-			if (ptr2 != null)
+			_LMX_CLIENT_LEASE* pLease = (_LMX_CLIENT_LEASE*)(*(int*)((byte*)pUser + 1028));
+			if (pLease != null)
 			{
 				do
 				{
-					this.mo.Add(new LMX_CLIENT_LEASE(ptr2));
+					this._leaseList.Add(new LMX_CLIENT_LEASE(pLease));
 					// The next-lease link is stored at offset 1872 inside each lease record. A
 					// null link ends the list, and a null head leaves LeaseList empty but not
 					// null.
-					ptr2 = (_LMX_CLIENT_LEASE*)(*(int*)((byte*)ptr2 + 1872));
+					pLease = (_LMX_CLIENT_LEASE*)(*(int*)((byte*)pLease + 1872));
 				}
-				while (ptr2 != null);
+				while (pLease != null);
 			}
-			ptr = (_LMX_CLIENT_QUEUE*)(*(int*)((byte*)pUser + 1032));
-			if (ptr != null)
+			pQueue = (_LMX_CLIENT_QUEUE*)(*(int*)((byte*)pUser + 1032));
+			if (pQueue != null)
 			{
 				do
 				{
-					this.mp.Add(new LMX_CLIENT_QUEUE((_LMX_CLIENT_QUEUE*)(void*)ptr));
+					this._queueList.Add(new LMX_CLIENT_QUEUE(pQueue));
 					// The next-queue link is at offset 332 in each queue record. As with leases, a
 					// null head gives an empty QueueList.
-					ptr = (_LMX_CLIENT_QUEUE*)(*(int*)((byte*)ptr + 332));
+					pQueue = (_LMX_CLIENT_QUEUE*)(*(int*)((byte*)pQueue + 332));
 				}
-				while (ptr != null);
+				while (pQueue != null);
 			}
-			// Keeps this object reachable until the native walks are done.
-			System.GC.KeepAlive(this);
         }
 
         public LMX_CLIENT_USER()
@@ -1034,133 +1032,133 @@ namespace SelroVik
 {
 	public class LMX_LICENSE_INFO
 	{
-        private LMX_LICENSE_TYPE mq;
+        private LMX_LICENSE_TYPE _eLicenseType;
         public LMX_LICENSE_TYPE eLicenseType
         {
             get
             {
-                return this.mq;
+                return this._eLicenseType;
             }
             set
             {
-                this.mq = value;
+                this._eLicenseType = value;
             }
         }
 
-        private string mr;
+        private string _strPath;
         public string strPath
         {
             get
             {
-                return this.mr;
+                return this._strPath;
             }
             set
             {
-                this.mr = value;
+                this._strPath = value;
             }
         }
 
-        private int ms;
+        private int _nPort;
         public int nPort
         {
             get
             {
-                return this.ms;
+                return this._nPort;
             }
             set
             {
-                this.ms = value;
+                this._nPort = value;
             }
         }
 
-        private string mt;
+        private string _strVendorName;
         public string strVendorName
         {
             get
             {
-                return this.mt;
+                return this._strVendorName;
             }
             set
             {
-                this.mt = value;
+                this._strVendorName = value;
             }
         }
 
-        private string mu;
+        private string _strVersion;
         public string strVersion
         {
             get
             {
-                return this.mu;
+                return this._strVersion;
             }
             set
             {
-                this.mu = value;
+                this._strVersion = value;
             }
         }
 
-        private int mv;
+        private int _nServerUptimeSeconds;
         public int nServerUptimeSeconds
         {
             get
             {
-                return this.mv;
+                return this._nServerUptimeSeconds;
             }
             set
             {
-                this.mv = value;
+                this._nServerUptimeSeconds = value;
             }
         }
 
-        private LMX_STATUS mw;
+        private LMX_STATUS _lmxStat;
         public LMX_STATUS LmxStat
         {
             get
             {
-                return this.mw;
+                return this._lmxStat;
             }
             set
             {
-                this.mw = value;
+                this._lmxStat = value;
             }
         }
 
-        private string[] mx;
+        private string[] _halPath;
         public string[] HalPath
         {
             get
             {
-                return this.mx;
+                return this._halPath;
             }
             set
             {
-                this.mx = value;
+                this._halPath = value;
             }
         }
 
-        private List<LMX_FEATURE_INFO> my;
+        private List<LMX_FEATURE_INFO> _featureList;
         public List<LMX_FEATURE_INFO> FeatureList
         {
             get
             {
-                return this.my;
+                return this._featureList;
             }
             set
             {
-                this.my = value;
+                this._featureList = value;
             }
         }
 
-        private List<LMX_CLIENT_USER> mz;
+        private List<LMX_CLIENT_USER> _userList;
         public List<LMX_CLIENT_USER> UserList
         {
             get
             {
-                return this.mz;
+                return this._userList;
             }
             set
             {
-                this.mz = value;
+                this._userList = value;
             }
         }
 
@@ -1173,60 +1171,57 @@ namespace SelroVik
         {
             // The int license type is read from offset 0 below, and the path string starts right
             // after it at offset 4.
-            this.mr = new string((sbyte*)pLicenseInfo + 4);
-            this.ms = (int)*(int*)((byte*)pLicenseInfo + 8208);
-            this.mq = (LMX_LICENSE_TYPE)((int)*(int*)pLicenseInfo);
-            this.mt = new string((sbyte*)pLicenseInfo + 8212);
-            this.mu = new string((sbyte*)pLicenseInfo + 8469);
-            this.mv = (int)*(int*)((byte*)pLicenseInfo + 8728);
+            this._strPath = new string((sbyte*)pLicenseInfo + 4);
+            this._nPort = *(int*)((byte*)pLicenseInfo + 8208);
+            this._eLicenseType = (LMX_LICENSE_TYPE)(*(int*)pLicenseInfo);
+            this._strVendorName = new string((sbyte*)pLicenseInfo + 8212);
+            this._strVersion = new string((sbyte*)pLicenseInfo + 8469);
+            this._nServerUptimeSeconds = *(int*)((byte*)pLicenseInfo + 8728);
             // LMX_STATUS is copied as a raw value from offset 2056. Its size must fit before the
             // HAL paths that begin at 2060.
-            this.mw = *(LMX_STATUS*)((byte*)pLicenseInfo + 2056);
-            this.my = new List<LMX_FEATURE_INFO>();
-            this.mz = new List<LMX_CLIENT_USER>();
+            this._lmxStat = *(LMX_STATUS*)((byte*)pLicenseInfo + 2056);
+            this._featureList = new List<LMX_FEATURE_INFO>();
+            this._userList = new List<LMX_CLIENT_USER>();
             
 			
 			int num;
-			_LMX_LICENSE_INFO* ptr;
+			byte* pHalPath;
 			// There are always exactly three HAL path entries, each 2049 bytes wide, starting at
 			// offset 2060. That puts them at 2060, 4109 and 6158, ending at 8207, just before the
 			// port int at 8208.
-			this.mx = new string[3];
+			this._halPath = new string[3];
 			num = 0;
-			ptr = (_LMX_LICENSE_INFO*)((byte*)pLicenseInfo + 2060);
+			pHalPath = (byte*)pLicenseInfo + 2060;
 			do
 			{
-				this.mx[num] = new string((sbyte*)ptr);
+				this._halPath[num] = new string((sbyte*)pHalPath);
 				num += 1;
-				// The pointer is typed as _LMX_LICENSE_INFO* only to carry a byte address. The
-				// step is done in bytes, so the pointer's element type has no effect.
-				ptr = (_LMX_LICENSE_INFO*)((byte*)ptr + 2049);
+				pHalPath = pHalPath + 2049;
 			} while (num < 3);
 			// Features are linked through a 32-bit pointer at offset 86020 of each feature record.
 			// The walk stops at the first null link.
-			_LMX_FEATURE_INFO* ptr2 = (_LMX_FEATURE_INFO*)(*(int*)((byte*)pLicenseInfo + 8732));
-			if (ptr2 != null)
+			_LMX_FEATURE_INFO* pFeature = (_LMX_FEATURE_INFO*)(*(int*)((byte*)pLicenseInfo + 8732));
+			if (pFeature != null)
 			{
 				do
 				{
-					this.my.Add(new LMX_FEATURE_INFO((_LMX_FEATURE_INFO*)(void*)ptr2));
-					ptr2 = (_LMX_FEATURE_INFO*)(*(int*)((byte*)ptr2 + 86020));
+					this._featureList.Add(new LMX_FEATURE_INFO(pFeature));
+					pFeature = (_LMX_FEATURE_INFO*)(*(int*)((byte*)pFeature + 86020));
 				}
-				while (ptr2 != null);
+				while (pFeature != null);
 			}
 			// Users are linked through a 32-bit pointer at offset 1040 of each user record. Each
 			// user's own lease and queue lists are expanded by the LMX_CLIENT_USER constructor.
-			_LMX_CLIENT_USER* ptr3 = (_LMX_CLIENT_USER*)(*(int*)((byte*)pLicenseInfo + 8736));
-			if (ptr3 != null)
+			_LMX_CLIENT_USER* pUser = (_LMX_CLIENT_USER*)(*(int*)((byte*)pLicenseInfo + 8736));
+			if (pUser != null)
 			{
 				do
 				{
-					this.mz.Add(new LMX_CLIENT_USER((_LMX_CLIENT_USER*)(void*)ptr3));
-					ptr3 = (_LMX_CLIENT_USER*)(*(int*)((byte*)ptr3 + 1040));
+					this._userList.Add(new LMX_CLIENT_USER(pUser));
+					pUser = (_LMX_CLIENT_USER*)(*(int*)((byte*)pUser + 1040));
 				}
-				while (ptr3 != null);
+				while (pUser != null);
 			}
-			System.GC.KeepAlive(this);
         }
 
         public LMX_LICENSE_INFO()
