@@ -17,7 +17,7 @@ namespace SyreVan.LicenceManagerOOPa.Interop
     /// its UnlockLicence returns it.
     /// </summary>
     [ComImport, Guid("A0BCADE3-42E7-4D48-8A30-A2C1E5AD3932")]
-    public interface InProceobteZa : _InProceobteZa
+    public interface InProcessLicence : _InProcessLicence
     {
     }
 }

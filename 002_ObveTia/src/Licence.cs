@@ -22,20 +22,20 @@ namespace ObveTia
         internal const short LICENCE_NOT_LICENCED = 0;
         readonly short _demoDays;
 
-        InProceobteZa _inner;
+        InProcessLicence _inner;
         /// <summary>
         /// Registers the licence with the in-process manager on first use if its tag is missing,
         /// then caches the wrapper for every later call.
         /// </summary>
-        InProceobteZa GetInProceobteZa(_InProcessManager manager)
+        InProcessLicence GetInProcessLicence(_InProcessManager manager)
         {
             if (_inner == null)
             {
-                var dictionary = (Scripting.Dictionary)manager.Licences();
+                var dictionary = manager.Licences();
                 if (!dictionary.Exists(Tag))
                     manager.AddLicence(Tag, _demoDays, LongName);
 
-                _inner = (InProceobteZa)dictionary.item[Tag];
+                _inner = (InProcessLicence)dictionary.item[Tag];
             }
 
             return _inner;
@@ -44,11 +44,11 @@ namespace ObveTia
         public string Tag { get; }
         public string LongName { get; }
 
-        public short LicenceState => InProcessDispatcher.Invoke(m => GetInProceobteZa(m).LicenceState(), LICENCE_ERROR, nameof(LicenceState));
+        public short LicenceState => InProcessDispatcher.Invoke(m => GetInProcessLicence(m).LicenceState(), LICENCE_ERROR, nameof(LicenceState));
 
-        public short LicenceType => InProcessDispatcher.Invoke(m => GetInProceobteZa(m).LicenceType, LICENCE_NOT_LICENCED, nameof(LicenceType));
+        public short LicenceType => InProcessDispatcher.Invoke(m => GetInProcessLicence(m).LicenceType, LICENCE_NOT_LICENCED, nameof(LicenceType));
 
-        public string UserKey => InProcessDispatcher.Invoke(m => GetInProceobteZa(m).UserKey, null, nameof(UserKey));
+        public string UserKey => InProcessDispatcher.Invoke(m => GetInProcessLicence(m).UserKey, null, nameof(UserKey));
 
         public string LicenceStatusText
         {
@@ -87,7 +87,7 @@ namespace ObveTia
             LongName = longName;
         }
 
-        internal void CheckDemoStarted() => InProcessDispatcher.Invoke(m => GetInProceobteZa(m).CheckDemoStarted(), nameof(CheckDemoStarted), 10000);
+        internal void CheckDemoStarted() => InProcessDispatcher.Invoke(m => GetInProcessLicence(m).CheckDemoStarted(), nameof(CheckDemoStarted), 10000);
 
 		public bool UnlockLicence(ref string ComputerCode, ref string UserKey, ref string UnlockCode)
         {
@@ -96,7 +96,7 @@ namespace ObveTia
             var computerCode = ComputerCode;
             var userKey = UserKey;
             var unlockCode = UnlockCode;
-            return InProcessDispatcher.Invoke(m => GetInProceobteZa(m).UnlockLicence(ref computerCode, ref userKey, ref unlockCode), false, nameof(UnlockLicence));
+            return InProcessDispatcher.Invoke(m => GetInProcessLicence(m).UnlockLicence(ref computerCode, ref userKey, ref unlockCode), false, nameof(UnlockLicence));
         }
 
         public short ssCheckLicence_Code() => throw new NotImplementedException();

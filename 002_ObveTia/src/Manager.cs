@@ -137,9 +137,9 @@ namespace ObveTia
         {
             // A string key looks up by tag, a short by Id (Single throws unless exactly one
             // matches), and anything else returns the whole collection.
-            return key is string tag ? (object)AllProducts.item(tag) :
-                            (key is short id) ? (object)AllProducts.Items().Cast<Product>().Single(p => p.Id == id) :
-                              (object)AllProducts;
+            return key is string tag ? AllProducts.item(tag) :
+                            (key is short id) ? AllProducts.Items().Cast<Product>().Single(p => p.Id == id) :
+                              AllProducts;
         }
 
 		public void Dispose()

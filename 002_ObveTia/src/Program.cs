@@ -16,7 +16,7 @@ namespace ObveTia
             try {
                 // Blocks while serving COM clients for the Manager class; any failure is logged
                 // and the process exits.
-                OutOfProcessServer.Run(new Guid(Manager.ClassId), (IClassFactory)(new ClassFactory<Manager, _Manager>()));
+                OutOfProcessServer.Run(new Guid(Manager.ClassId), new ClassFactory<Manager, _Manager>());
             }
             catch (Exception ex)
             {

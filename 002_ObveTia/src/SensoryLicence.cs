@@ -154,7 +154,7 @@ namespace SyreVan.LicenceManagerOOPa.Interop
         void LogMessage(ref int logtype, ref string module, ref string Msg);
         void SetFormFont(ref object obsolete);
         bool CheckUnlockCode(ref string ComputerCode, ref string sUserKey, ref string sUnlockCode);
-        InProceobteZa UnlockLicence(ref string ComputerCode, ref string sUserKey, ref string sUnlockCode);
+        InProcessLicence UnlockLicence(ref string ComputerCode, ref string sUserKey, ref string sUnlockCode);
         bool UpdateLicenceFileFormat();
         object InitializeInstalledProducts();
         void RefreshAllStates();
@@ -165,7 +165,7 @@ namespace SyreVan.LicenceManagerOOPa.Interop
     }
 
     [Guid("A0BCADE3-42E7-4D48-8A30-A2C1E5AD3932"), ComImport, TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDual)]
-    public interface _InProceobteZa
+    public interface _InProcessLicence
     {
         string Tag();
         short LicenceState();
