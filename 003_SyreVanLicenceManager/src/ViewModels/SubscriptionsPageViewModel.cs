@@ -50,11 +50,11 @@ namespace SyreVan.LicenceManager.ViewModels
             {
                 try
                 {
-                    var ss = _parent.LicenceManager.NetworkLicences.GetSubscriptions();
+                    var subscriptions = _parent.LicenceManager.NetworkLicences.GetSubscriptions();
 
                     ResultPanel.Add(token,
-                    ss.SelectMany(s => s.Leases.Select(l => new SubscriptionViewModel(s, l, _parent.LicenceManager))).Concat(
-                        ss.Where(s => !s.Leases.Any()).Select(s => new SubscriptionViewModel(s, null, _parent.LicenceManager)))
+                    subscriptions.SelectMany(s => s.Leases.Select(l => new SubscriptionViewModel(s, l, _parent.LicenceManager))).Concat(
+                        subscriptions.Where(s => !s.Leases.Any()).Select(s => new SubscriptionViewModel(s, null, _parent.LicenceManager)))
                     .OrderBy(l => l.Id));
                 }
                 catch (Exception ex)
